@@ -30,7 +30,7 @@ namespace OPT.Controls
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PinkP1Panel));
             this.pnlMain = new Sayes.Controls.Vista.Panel();
-            this.p11 = new OPT.Controls.P1();
+            this.p11 = new OPT.Controls.Part1Icon();
             this.pnlMain.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -75,6 +75,6 @@ namespace OPT.Controls
         #endregion
 
         private Sayes.Controls.Vista.Panel pnlMain;
-        private OPT.Controls.P1 p11;
+        private OPT.Controls.Part1Icon p11;
     }
 }
