@@ -133,10 +133,8 @@ namespace OPT
             {
                 foreach (var p1 in p1s)
                 {
-                    // The check runs before the increment, so the count may end one above
-                    // ProductUnit.ProductsNumber. For example, with ProductsNumber 2, sales at
-                    // counts 0, 1 and 2 all pass, giving three P1s sold.
-                    if (Account._SaledP1 > ProductUnit.ProductsNumber)
+                    // At most ProductUnit.ProductsNumber P1s are sold.
+                    if (Account._SaledP1 >= ProductUnit.ProductsNumber)
                     {
                         return;
                     }
@@ -156,9 +154,8 @@ namespace OPT
             {
                 foreach (var p2 in p2s)
                 {
-                    // Same pre-increment check as for P1: up to ProductUnit.ProductsNumber + 1 P2s
-                    // can be sold.
-                    if (Account._SaledP2 > ProductUnit.ProductsNumber)
+                    // Same limit as for P1: at most ProductUnit.ProductsNumber P2s are sold.
+                    if (Account._SaledP2 >= ProductUnit.ProductsNumber)
                     {
                         return;
                     }

@@ -230,9 +230,9 @@ namespace OPT.Tests
             Tick(Tools.TotalTime);
             Assert.IsFalse(Tools.RunType);
             Assert.Greater(PinkMachine.Instance.ProducedP1, 1);
-            // Account.SaleP1s sells at most ProductUnit.ProductsNumber + 1 P1s.
-            Assert.AreEqual(1, Account.SaledP1);
-            Assert.AreEqual(PinkMachine.Instance.ProducedP1 - 1, ProductOne.GetP1s().Count);
+            // Account.SaleP1s sells at most ProductUnit.ProductsNumber P1s, here none.
+            Assert.AreEqual(0, Account.SaledP1);
+            Assert.AreEqual(PinkMachine.Instance.ProducedP1, ProductOne.GetP1s().Count);
             Assert.IsTrue(form.result.Visible);
             Assert.AreEqual("Bankrupt", form.result.Controls.Find("lblResult", true)[0].Text);
             Assert.AreEqual("$" + Account.Money.ToString("F2"), form.result.Controls.Find("lblMoney", true)[0].Text);
@@ -241,9 +241,15 @@ namespace OPT.Tests
                 new object[] { new MouseEventArgs(MouseButtons.Left, 1, header.Width - 8, header.Padding.Top / 2, 0) });
             Assert.IsFalse(form.result.Visible);
 
-            Tools.TotalTime = 10;
+            Tools.TotalTime = 30;
             form.btnStart.PerformClick();
-            Tick(Tools.TotalTime);
+            Click(form.stationB);
+            Click(form.stationC);
+            TickUntil(() => PinkMachine.Instance.ProducedP2 == 1);
+            Click(form.stationD);
+            Tick(TimeControl.Instance.TimeRemain());
+            Assert.AreEqual(0, Account.SaledP2);
+            Assert.Greater(PartTwo.GetP2s().Count, 0);
             Assert.AreEqual("Survivor", form.result.Controls.Find("lblResult", true)[0].Text);
         }
 
