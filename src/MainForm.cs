@@ -29,7 +29,7 @@ namespace OPT
             result.Visible = false;
             Tools.IsPaused = false;
             btnPause.Text = "Pause";
-            Tools.RunType = true;
+            Tools.IsRunning = true;
             TimeControl.Instance.Start();
             ShowFigures();
         }

@@ -56,7 +56,7 @@ namespace OPT
             if (TimeRemain() == 0)
             {
                 timer.Stop();
-                Tools.RunType = false;
+                Tools.IsRunning = false;
             }
         }
     }

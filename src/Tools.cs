@@ -30,7 +30,7 @@ namespace OPT
         /// <summary>
         /// True while a run is going.
         /// </summary>
-        public static bool RunType = false;
+        public static bool IsRunning = false;
         public static bool IsPaused = false;
     }
 }

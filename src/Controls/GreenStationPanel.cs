@@ -52,9 +52,9 @@ namespace OPT.Controls
 
         private void pnlMain_Click(object sender, EventArgs e)
         {
-            // A click starts step 1 only when Tools.RunType is true and the simulation is not
+            // A click starts step 1 only when Tools.IsRunning is true and the simulation is not
             // paused.
-            if (Tools.RunType && !Tools.IsPaused)
+            if (Tools.IsRunning && !Tools.IsPaused)
             {
                 GreenMachine.Instance.StartStep1();
             }

@@ -58,7 +58,7 @@ namespace OPT.Controls
         /// </summary>
         private void pnlMain_Click(object sender, EventArgs e)
         {
-            if (Tools.RunType && !Tools.IsPaused)
+            if (Tools.IsRunning && !Tools.IsPaused)
                 GreenMachine.Instance.StartStep3();
         }
     }

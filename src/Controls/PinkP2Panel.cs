@@ -51,7 +51,7 @@ namespace OPT.Controls
 
         private void pnlMain_Click(object sender, EventArgs e)
         {
-            if (Tools.RunType && !Tools.IsPaused)
+            if (Tools.IsRunning && !Tools.IsPaused)
                 PinkMachine.Instance.StartP2();
         }
     }

@@ -47,9 +47,9 @@ namespace OPT.Controls
 
         private void pnlMain_Click(object sender, EventArgs e)
         {
-            // A click starts the machine only when Tools.RunType is true and the simulation is not
+            // A click starts the machine only when Tools.IsRunning is true and the simulation is not
             // paused.
-            if (Tools.RunType && !Tools.IsPaused)
+            if (Tools.IsRunning && !Tools.IsPaused)
             {
                 YellowMachine.Instance.Start();
             }

@@ -228,7 +228,7 @@ namespace OPT.Tests
         {
             Click(form.stationA);
             Tick(Tools.TotalTime);
-            Assert.IsFalse(Tools.RunType);
+            Assert.IsFalse(Tools.IsRunning);
             Assert.Greater(PinkMachine.Instance.ProducedP1, 1);
             // Account.SaleP1s sells at most ProductUnit.ProductsNumber P1s, here none.
             Assert.AreEqual(0, Account.SaledP1);
