@@ -104,7 +104,6 @@ namespace OPT
         /// </summary>
         void Instance_OneSecond(object sender, EventArgs e)
         {
-            #region Original
             if (!IsStarted)
             {
                 if (StartTime != -1)
@@ -199,7 +198,6 @@ namespace OPT
                     #endregion
                 }
             }
-            #endregion
         }
     }
 }
