@@ -182,7 +182,7 @@ namespace OPT
                     #region P2
                     if (Product2 == null)
                     {
-                        // P2 input comes only from parts waiting after step 2; with none waiting,
+                        // P2 input comes only from parts waiting after step 1; with none waiting,
                         // the tick ends and the machine stays idle.
                         Product2 = PartTwo.GetStep2P2();
                         if (Product2 == null)
